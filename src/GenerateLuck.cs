@@ -74,9 +74,9 @@ public class GenerateLuck : MonoBehaviour {
 			// length - 1.
 			luck = lucks[UnityEngine.Random.Range(0, length)];
 			history = PlayerPrefs.GetString("history");
-			// History starts empty, so the first draw stores ",A" and Split later yields an empty
+			// History starts empty, so the first draw stores "|A" and Split later yields an empty
 			// first element before A.
-			PlayerPrefs.SetString("history", history + "," + luck);
+			PlayerPrefs.SetString("history", history + "|" + luck);
 			output.text = luck;
 			PlayerPrefs.SetString("lastLuck", luck);
 			// Stores only the day of the month, which every day check in the other scripts

@@ -7,7 +7,7 @@ public class history : MonoBehaviour {
 	string[] lucks;
 
 	void Update () {
-		lucks = PlayerPrefs.GetString ("history").Split (',');
+		lucks = PlayerPrefs.GetString ("history").Split ('|');
 
 		// An empty first element plus today's saying give length 2, so earlier sayings need 3.
 		if (lucks.Length < 3) {

@@ -3,10 +3,10 @@ using UnityEngine;
 public class indexAdd : MonoBehaviour {
 
 	public void Add() {
-		string[] luck = PlayerPrefs.GetString ("history").Split (',');
-		// Caps index at Length - 2 so the empty first element is never shown. For ",A,B" it stops
+		string[] luck = PlayerPrefs.GetString ("history").Split ('|');
+		// Caps index at Length - 2 so the empty first element is never shown. For "|A|B" it stops
 		// at 1.
-		if (luck.Length > GenerateLuck.index + 1) {
+		if (luck.Length > GenerateLuck.index + 2) {
 			GenerateLuck.index++;
 		}
 	}

@@ -44,11 +44,11 @@ public class JobTests {
 
 		scene.Frame ("draw");
 		string drawn = scene.saying.text;
-		Assert.Equal ("," + drawn, PlayerPrefs.GetString ("history"));
+		Assert.Equal ("|" + drawn, PlayerPrefs.GetString ("history"));
 		Assert.Equal (drawn, PlayerPrefs.GetString ("lastLuck"));
 		Assert.Equal (DateTime.Now.Day, PlayerPrefs.GetInt ("checkDay"));
 		scene.Frame ("draw");
-		Assert.Equal ("," + drawn, PlayerPrefs.GetString ("history"));
+		Assert.Equal ("|" + drawn, PlayerPrefs.GetString ("history"));
 
 		HashSet<string> sayings = new HashSet<string> ();
 		for (int day = 0; day < 20; day++) {
@@ -68,6 +68,29 @@ public class JobTests {
 		Assert.Contains ("СЛЕДВАЩ КЪСМЕТ СЛЕД", scene.header.text);
 		Assert.Contains (string.Join ("|", scene.hour.text, scene.minute.text, scene.second.text),
 			new[] { before, after }.Select (now => $"{23 - now.Hour}\n ЧАСА|{59 - now.Minute}\n МИНУТИ|{59 - now.Second}\n СЕКУНДИ"));
+	}
+
+	[Fact]
+	public void J4_HistoryPagesWholeEarlierSayingsAndReturnsHome () {
+		PlayerPrefs.SetString ("history", "|ДНЕС Е ТВОЯТ ДЕН, ПОКАЖИ ГО");
+		scene.Frame ("history");
+		Assert.Equal ("Нямате предишни късмети!", scene.earlier.text);
+		scene.Frame ("newer");
+
+		PlayerPrefs.SetString ("history", "|НАПРАВИ ГО|ДНЕС Е ТВОЯТ ДЕН, ПОКАЖИ ГО|ЛЮБОВ");
+		scene.Frame ("history");
+		Assert.Equal ("ДНЕС Е ТВОЯТ ДЕН, ПОКАЖИ ГО", scene.earlier.text);
+		scene.Frame ("older");
+		Assert.Equal ("НАПРАВИ ГО", scene.earlier.text);
+		scene.Frame ("older");
+		Assert.Equal ("НАПРАВИ ГО", scene.earlier.text);
+		scene.Frame ("newer");
+		Assert.Equal ("ДНЕС Е ТВОЯТ ДЕН, ПОКАЖИ ГО", scene.earlier.text);
+		scene.Frame ("newer");
+		Assert.True (scene.Home.activeSelf);
+		Assert.False (scene.History.activeSelf);
+		scene.Frame ("draw");
+		Assert.Equal (5, PlayerPrefs.GetString ("history").Split ('|').Length);
 	}
 
 	[Fact]
