@@ -47,8 +47,13 @@ public class Scene {
 		}
 		Home.SendMessage ("Update");
 		History.SendMessage ("Update");
-		Text[] shown = Home.activeSelf ? new[] { saying, header, hour, minute, second } : new[] { earlier };
-		return said + (Home.activeSelf ? "[Home]\n" : "[History]\n") + string.Join ("\n", shown.Select (t => t.text).Where (t => t != ""));
+		if (Home.activeSelf)
+			return said + "[Home]\n" + Shown (saying, header, hour, minute, second);
+		return said + "[History]\n" + Shown (earlier);
+	}
+
+	static string Shown (params Text[] texts) {
+		return string.Join ("\n", texts.Select (t => t.text).Where (t => t != ""));
 	}
 
 	static void Main () {

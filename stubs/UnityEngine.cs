@@ -41,8 +41,8 @@ namespace UnityEngine {
 		static Dictionary<string, string> Load () {
 			Dictionary<string, string> prefs = new Dictionary<string, string> ();
 			if (File.Exists (path))
-				foreach (string line in File.ReadAllLines (path))
-					prefs [line.Substring (0, line.IndexOf ('='))] = line.Substring (line.IndexOf ('=') + 1);
+				foreach (string[] pair in File.ReadAllLines (path).Select (line => line.Split ('=', 2)))
+					prefs [pair [0]] = pair [1];
 			return prefs;
 		}
 
