@@ -12,6 +12,16 @@ public class GenerateLuck : MonoBehaviour {
 	/// Drawing is only allowed at 0.
 	/// </summary>
 	public static int index = 0;
+
+	/// <summary>
+	/// Today as yyyyMMdd, the value kept under checkDay, so the same day number in another month or
+	/// year never counts as today.
+	/// </summary>
+	public static int Today () {
+		DateTime now = DateTime.Now;
+		return now.Year * 10000 + now.Month * 100 + now.Day;
+	}
+
 	string[] lucks = {"ЛЮБОВ", "ПАРИ", "В СЪЩАТА КРАЧКА ПРОДЪЛЖАВАЙ И НА ИНАТ НЕ СЕ ПРЕДАВАЙ!", "ЗДРАВЕ", "ГОТВИ СЕ ЗА ПРОМЯНА", "ЩАСТИЕТО Е КРАЙ ТЕБ - ХВАНИ ГО!", "ПУСНИ СИ ЛЮБИМОТО ПАРЧЕ!",
 						"БЪДИ ОПТИМИСТ", "НЕКА ДА ОТИДЕМ НЯКЪДЕ САМО ДВАМАТА", "ТИ ПРЕОБЪРНА ЦЕЛИЯ МИ СВЯТ", "ПРЕКАЛЕНО МНОГО ЛИ ИСКАМ? САМО ТЕБ!", "ПОГЛЕДНЕШ ЛИ МЕ, ПОТЪВАМ В ОЧИТЕ ТИ",
 						"СЛЕДВА ПРОДЪЛЖЕНИЕ", "НЕ СЕ ОБРЪЩАЙ НАЗАД", "ТИ СИ ПО-СЛАДЪК И ОТ МЕН", "ЦЕЛУНИ МЕ", "ТИ МОЖЕШ ВСИЧКО", "ЩЕ ИМАШ ТОВА, КОЕТО СИ ПОЖЕЛАЕШ",
@@ -51,9 +61,9 @@ public class GenerateLuck : MonoBehaviour {
 	void Update () {
 		// Refreshed every frame so OnMouseDown picks from the whole array.
 		length = lucks.Length;
-		// GetInt returns 0 for a missing key and Day runs 1 to 31, so a first launch never matches
+		// GetInt returns 0 for a missing key, which is never a date, so a first launch never matches
 		// and shows the draw prompt.
-		if(PlayerPrefs.GetInt("checkDay") == DateTime.Now.Day)
+		if(PlayerPrefs.GetInt("checkDay") == Today ())
 		{
 			output.text = PlayerPrefs.GetString("lastLuck");
 		}
@@ -68,7 +78,7 @@ public class GenerateLuck : MonoBehaviour {
 		string history;
 		// OnMouseDown needs a collider on this object. The check blocks a second draw on the same
 		// day and while history is being paged.
-		if(PlayerPrefs.GetInt("checkDay") != DateTime.Now.Day && index == 0)//проверява дали е уск ще слага късмет преди ден
+		if(PlayerPrefs.GetInt("checkDay") != Today () && index == 0)//проверява дали е уск ще слага късмет преди ден
 		{
 			// The int overload of Random.Range excludes the upper bound, so indices run 0 to
 			// length - 1.
@@ -79,9 +89,9 @@ public class GenerateLuck : MonoBehaviour {
 			PlayerPrefs.SetString("history", history + "|" + luck);
 			output.text = luck;
 			PlayerPrefs.SetString("lastLuck", luck);
-			// Stores only the day of the month, which every day check in the other scripts
+			// Stores the whole date, which every day check in the other scripts
 			// compares against.
-			PlayerPrefs.SetInt("checkDay", DateTime.Now.Day);
+			PlayerPrefs.SetInt("checkDay", Today ());
 		}
 	}
 

@@ -8,7 +8,7 @@ public class HideHeader2 : MonoBehaviour {
 
 	void Update () {
 		// The countdown header shows only once today's saying has been drawn.
-		if(DateTime.Now.Day != PlayerPrefs.GetInt("checkDay"))
+		if(GenerateLuck.Today () != PlayerPrefs.GetInt("checkDay"))
 		{
 			header.text = string.Empty;
 		}

@@ -12,7 +12,7 @@ public class hours : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		date = DateTime.Now.Day;
+		date = GenerateLuck.Today ();
 		if (date == PlayerPrefs.GetInt ("checkDay")) {
 			// Counts down to midnight. At 14:20:05 this shows 9, with 39 minutes and 54 seconds.
 			output.text = (hour - DateTime.Now.Hour).ToString () + "\n ЧАСА";

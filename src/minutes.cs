@@ -12,7 +12,7 @@ public class minutes : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		date = DateTime.Now.Day;
+		date = GenerateLuck.Today ();
 		if (date == PlayerPrefs.GetInt ("checkDay")) {
 			// At 14:20:05 this shows 39. Together with hours and seconds it counts to midnight.
 			output.text = (minute - DateTime.Now.Minute).ToString () + "\n МИНУТИ";

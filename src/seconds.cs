@@ -8,7 +8,7 @@ public class seconds : MonoBehaviour {
 	int date;
 
 	void Update () {
-		date = DateTime.Now.Day;
+		date = GenerateLuck.Today ();
 		if (date == PlayerPrefs.GetInt ("checkDay")) {
 			// At 14:20:05 this shows 54, completing the countdown to midnight.
 			output.text = (second - DateTime.Now.Second).ToString () + "\n СЕКУНДИ";

@@ -23,7 +23,8 @@ public class JobTests {
 	[Fact]
 	public void J1_ShowsPromptUntilTodaysDrawThenTheKeptSayingAfterARestart () {
 		Assert.Equal (Prompt, scene.saying.text);
-		PlayerPrefs.SetInt ("checkDay", DateTime.Now.AddDays (-1).Day);
+		// Drawn on the same day number a month ago.
+		PlayerPrefs.SetInt ("checkDay", int.Parse (DateTime.Now.AddMonths (-1).ToString ("yyyyMMdd")));
 		PlayerPrefs.SetString ("lastLuck", "ЛЮБОВ");
 		scene.Frame ("");
 		Assert.Equal (Prompt, scene.saying.text);
@@ -46,7 +47,7 @@ public class JobTests {
 		string drawn = scene.saying.text;
 		Assert.Equal ("|" + drawn, PlayerPrefs.GetString ("history"));
 		Assert.Equal (drawn, PlayerPrefs.GetString ("lastLuck"));
-		Assert.Equal (DateTime.Now.Day, PlayerPrefs.GetInt ("checkDay"));
+		Assert.Equal (int.Parse (DateTime.Now.ToString ("yyyyMMdd")), PlayerPrefs.GetInt ("checkDay"));
 		scene.Frame ("draw");
 		Assert.Equal ("|" + drawn, PlayerPrefs.GetString ("history"));
 
