@@ -7,7 +7,7 @@ public class indexDeduct : MonoBehaviour {
 
 	public void Deduct() {
 		// At index 1, dropping to 0 returns home and re-enables drawing.
-		if(2 < GenerateLuck.index + 1 ) {
+		if(GenerateLuck.index > 1) {
 			GenerateLuck.index--;
 		}
 		else {
