@@ -75,7 +75,6 @@ public class GenerateLuck : MonoBehaviour {
 
 	void OnMouseDown()
 	{
-		string history;
 		// OnMouseDown needs a collider on this object. The check blocks a second draw on the same
 		// day and while history is being paged.
 		if(PlayerPrefs.GetInt("checkDay") != Today () && index == 0)//проверява дали е уск ще слага късмет преди ден
@@ -83,10 +82,9 @@ public class GenerateLuck : MonoBehaviour {
 			// The int overload of Random.Range excludes the upper bound, so indices run 0 to
 			// length - 1.
 			luck = lucks[UnityEngine.Random.Range(0, length)];
-			history = PlayerPrefs.GetString("history");
 			// History starts empty, so the first draw stores "|A" and Split later yields an empty
 			// first element before A.
-			PlayerPrefs.SetString("history", history + "|" + luck);
+			PlayerPrefs.SetString("history", PlayerPrefs.GetString("history") + "|" + luck);
 			output.text = luck;
 			PlayerPrefs.SetString("lastLuck", luck);
 			// Stores the whole date, which every day check in the other scripts
